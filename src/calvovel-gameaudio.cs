@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Threading;
+using NAudio.CoreAudioApi.Interfaces;
+using NAudio.Wasapi.CoreAudioApi.Interfaces;
 
 namespace ValdeRel {
     // Async activation callback objects must be agile-marked.
